@@ -1,0 +1,66 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+ 
+ 
+/// <summary>
+/// Bottom banner. The BannerView is static, so the last instance that ran Start replaces the one
+/// the Footer methods act on.
+/// </summary>
+public class AdmobFooter : MonoBehaviour {
+ 
+    // 広告ユニットID（アンドロイド）
+    public string Android_Banner;
+ 
+    // 広告ユニットID（iOS）
+    public string ios_Banner;
+ 
+ 
+    // 広告表示オブジェクト
+    public static BannerView bannerView;
+ 
+    // 広告リクエスト
+    private AdRequest request;
+ 
+    void Start()
+    {
+        RequestBanner2();
+    }
+ 
+    // 通常広告
+    private void RequestBanner2()
+    {
+        // The Android unit ID is used on every platform.
+        string adUnitId = Android_Banner;
+ 
+        // バナー広告表示オブジェクトの生成
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+        // バナー広告の読み込みを行う
+        AdRequest request = new AdRequest.Builder().Build();
+        // Loading starts here. Show and Hide act on this view whether or not the load has
+        // finished.
+        bannerView.LoadAd(request);
+ 
+    }
+ 
+    /// <summary>
+    /// This needs Start to have run first, or bannerView is still null.
+    /// </summary>
+    public void FooterShow()
+    {
+        // バナー表示
+        bannerView.Show();
+    }
+ 
+    public void FooterHide()
+    {
+        // バナー非表示
+        bannerView.Hide();
+    }
+ 
+    public void FooterDestroy()
+    {
+        // バナー破棄
+        bannerView.Destroy();
+    }
+ 
+}
