@@ -50,7 +50,7 @@ public class No33box4Answer : MonoBehaviour
     //スロット
     public GameObject[] boxButton = new GameObject[3];
     //スプライト
-    public Sprite[] boxPicture = new Sprite[35];
+    public Sprite[] boxPicture = new Sprite[36];
 
     //ボタンが押された数のカウント
     private int[] buttonNumber = new int[3];
