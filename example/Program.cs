@@ -12,6 +12,10 @@ string line;
 while ((line = Console.ReadLine()) != null)
 {
     string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    if (words.Length == 0)
+    {
+        continue;
+    }
     try
     {
         if (words.Length == 2 && words[0] == "flag")
@@ -26,12 +30,7 @@ while ((line = Console.ReadLine()) != null)
         {
             Application.internetReachability = words[0] == "offline" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
         }
-        else if (words.Length == 2 && scene.scripts.TryGetValue(words[0], out var script) && script.GetType().GetMethod(words[1], Type.EmptyTypes) is { } method)
-        {
-            // As a Button's OnClick calls the method it names.
-            method.Invoke(script, null);
-        }
-        else
+        else if (words.Length != 2 || !scene.Press(words[0], words[1]))
         {
             Console.WriteLine("unknown command: " + line);
             continue;

@@ -33,6 +33,17 @@ public class Scene
         Add<No33box4Answer>("colour");
     }
 
+    /// <summary>
+    /// Presses a button: calls the public method it names on the object's script, as its OnClick
+    /// does. False when there is no such object or method.
+    /// </summary>
+    public bool Press(string name, string method)
+    {
+        var target = scripts.TryGetValue(name, out var script) ? script.GetType().GetMethod(method, Type.EmptyTypes) : null;
+        target?.Invoke(script, null);
+        return target != null;
+    }
+
     private T Add<T>(string name) where T : MonoBehaviour, new()
     {
         T script = new GameObject(name).AddComponent<T>();

@@ -33,14 +33,11 @@ public abstract class SceneTest
         return lines;
     }
 
-    /// <summary>
-    /// Presses a button, as its OnClick calls the method it names.
-    /// </summary>
     protected void Tap(string script, string method, int times = 1)
     {
         for (int i = 0; i < times; i++)
         {
-            scene.scripts[script].GetType().GetMethod(method).Invoke(scene.scripts[script], null);
+            Assert.True(scene.Press(script, method));
         }
     }
 
