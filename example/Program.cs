@@ -28,7 +28,7 @@ while ((line = Console.ReadLine()) != null)
         }
         else if (words.Length == 1 && (words[0] == "offline" || words[0] == "online"))
         {
-            Application.internetReachability = words[0] == "offline" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
+            Scene.GoOffline(words[0] == "offline");
         }
         else if (words.Length != 2 || !scene.Press(words[0], words[1]))
         {

@@ -44,6 +44,14 @@ public class Scene
         return target != null;
     }
 
+    /// <summary>
+    /// Sets what the phone's connection reports.
+    /// </summary>
+    public static void GoOffline(bool offline = true)
+    {
+        Application.internetReachability = offline ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
+    }
+
     private T Add<T>(string name) where T : MonoBehaviour, new()
     {
         T script = new GameObject(name).AddComponent<T>();

@@ -26,7 +26,7 @@ public class AdTests : SceneTest
     [Fact]
     public void NowloadStaysWhenTheInterstitialCouldNotLoad()
     {
-        GoOffline();
+        Scene.GoOffline();
         Tap("op", "RequestInterstitial");
         PlayerLoop.Run(8.5f);
         Assert.Equal(["interstitial: not loaded, offline"], Printed());
@@ -36,10 +36,10 @@ public class AdTests : SceneTest
     [Fact]
     public void VideoAdSetsFlag150AndShowsOnlyWhenReady()
     {
-        GoOffline();
+        Scene.GoOffline();
         Tap("video", "MoviePlay");
         Assert.False(Flags[150]);
-        GoOffline(false);
+        Scene.GoOffline(false);
         Tap("video", "MoviePlay");
         Assert.True(Flags[150]);
         Assert.Equal(["video ad: shown"], Printed());

@@ -40,9 +40,4 @@ public abstract class SceneTest
             Assert.True(scene.Press(script, method));
         }
     }
-
-    protected static void GoOffline(bool offline = true)
-    {
-        Application.internetReachability = offline ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
-    }
 }

@@ -6,7 +6,7 @@ public class ScreenTests : SceneTest
         Tap("opening", "StartScene");
         PlayerLoop.Run(1.6f);
         Assert.Equal(["load scene: room1"], Printed());
-        GoOffline();
+        Scene.GoOffline();
         PlayerLoop.Step();
         Assert.False(Get("opening.NetworkWindow").activeSelf);
     }
@@ -35,10 +35,10 @@ public class ScreenTests : SceneTest
     [Fact]
     public void OfflineWindowsAndFlag0FollowReachabilityBothWays()
     {
-        GoOffline();
+        Scene.GoOffline();
         PlayerLoop.Step();
         Assert.True(Get("opening.NetworkWindow").activeSelf && Get("end.NetworkWindow").activeSelf && Flags[0]);
-        GoOffline(false);
+        Scene.GoOffline(false);
         PlayerLoop.Step();
         Assert.False(Get("opening.NetworkWindow").activeSelf || Get("end.NetworkWindow").activeSelf || Flags[0]);
     }
