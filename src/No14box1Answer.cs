@@ -79,7 +79,6 @@ public class No14box1Answer : MonoBehaviour
         // The right code without flag 109 plays the same sound as a wrong one.
         if (buttonNumber[0] == 3 && buttonNumber[1] == 5 && buttonNumber[2] == 2 && SingletonMonoBehaviour<FlagManager>.Instance.flags[109])
         {
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(5);
             SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
 
             STAGE030();

@@ -6,7 +6,7 @@ public class LockTests : SceneTest
     // the room it opens and the sounds it plays.
     public static TheoryData<string, string[], int[], int, float, string> Locks => new()
     {
-        { "box1", ["PushBotton1", "PushBotton2", "PushBotton3"], [3, 5, 2], 109, -72500, "SE5 SE4" },
+        { "box1", ["PushBotton1", "PushBotton2", "PushBotton3"], [3, 5, 2], 109, -72500, "SE4" },
         { "box2", ["PushBotton1", "PushBotton2", "PushBotton3"], [5, 5, 5], 110, -80000, "SE4" },
         { "box3", ["PushBotton1", "PushBotton2", "PushBotton3", "PushBotton4"], [3, 8, 2, 2], 111, -102500, "SE4" },
         { "box4", ["PushBotton1", "PushBotton2", "PushBotton3"], [8, 7, 3], 121, -112500, "SE4" },
