@@ -52,7 +52,7 @@ string State()
     return string.Join(" | ",
         "rooms x=" + scene.objects["PanelRooms"].transform.localPosition.x,
         "items x=" + scene.objects["items.PanelItems"].transform.localPosition.x,
-        "bar:" + string.Concat(Enumerable.Range(1, 10).Where(n => scene.objects["itembar.Item" + n].activeSelf).Select(n => " " + n)),
+        "bar:" + string.Concat(scene.ItemsInBar().Select(n => " " + n)),
         "Icon3_1 " + Shown("icons.Icon3_1") + ", Icon5_1 " + Shown("icons.Icon5_1"),
         "dials: " + string.Join(", ", new[] { "box1", "box2", "box3", "box4", "colour" }.Select(Dials)),
         "NetworkWindow opening " + Shown("opening.NetworkWindow") + ", end " + Shown("end.NetworkWindow"),

@@ -45,6 +45,14 @@ public class Scene
     }
 
     /// <summary>
+    /// The item bar's slots that are shown, 1 to 10.
+    /// </summary>
+    public IEnumerable<int> ItemsInBar()
+    {
+        return Enumerable.Range(1, 10).Where(n => objects["itembar.Item" + n].activeSelf);
+    }
+
+    /// <summary>
     /// Sets what the phone's connection reports.
     /// </summary>
     public static void GoOffline(bool offline = true)

@@ -1,22 +1,20 @@
 public class ItemTests : SceneTest
 {
-    private int[] ItemsInBar() => Enumerable.Range(1, 10).Where(n => Get("itembar.Item" + n).activeSelf).ToArray();
-
     [Fact]
     public void ItemBarShowsEachHeldItemUntilItIsUsedUp()
     {
-        Assert.Empty(ItemsInBar());
+        Assert.Empty(scene.ItemsInBar());
         for (int n = 1; n <= 10; n++)
         {
             Flags[n] = true;
             PlayerLoop.Step();
-            Assert.Equal(Enumerable.Range(1, n), ItemsInBar());
+            Assert.Equal(Enumerable.Range(1, n), scene.ItemsInBar());
         }
         for (int n = 1; n <= 10; n++)
         {
             Flags[n + 20] = true;
             PlayerLoop.Step();
-            Assert.Equal(Enumerable.Range(n + 1, 10 - n), ItemsInBar());
+            Assert.Equal(Enumerable.Range(n + 1, 10 - n), scene.ItemsInBar());
         }
     }
 
