@@ -47,23 +47,23 @@ public class No14box2Answer : MonoBehaviour
     public void PushBotton1()
     {
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
-        ChangeButtonNumberL(0);
+        ChangeButtonNumber(0);
     }
     //ボタン2押された処理
     public void PushBotton2()
     {
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
-        ChangeButtonNumberL(1);
+        ChangeButtonNumber(1);
     }
     //ボタン3押された処理
     public void PushBotton3()
     {
         SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(3);
-        ChangeButtonNumberL(2);
+        ChangeButtonNumber(2);
     }
 
     //ボタン押された処理
-    private void ChangeButtonNumberL(int buttonNo)
+    private void ChangeButtonNumber(int buttonNo)
     {
         //ボタンが押された数プラス
         buttonNumber[buttonNo]++;
