@@ -23,11 +23,11 @@ public class AdmobFooter : MonoBehaviour {
  
     void Start()
     {
-        RequestBanner2();
+        RequestBanner();
     }
  
     // 通常広告
-    private void RequestBanner2()
+    private void RequestBanner()
     {
         // The Android unit ID is used on every platform.
         string adUnitId = Android_Banner;

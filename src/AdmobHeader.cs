@@ -23,11 +23,11 @@ public class AdmobHeader : MonoBehaviour {
  
     void Start()
     {
-        RequestBanner1();
+        RequestBanner();
     }
  
     // 通常広告
-    private void RequestBanner1()
+    private void RequestBanner()
     {
         // The Android unit ID is used on every platform.
         string adUnitId = Android_Banner;
