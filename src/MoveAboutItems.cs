@@ -105,7 +105,7 @@ public class MoveAboutItems : MonoBehaviour {
 	/// </summary>
 	public void ITEM1_1()
 	{
-		PanelItems.transform.localPosition = new Vector3(000f, 0f, 0f);
+		PanelItems.transform.localPosition = new Vector3(0f, 0f, 0f);
 	}
 	public void ITEM1_2()
 	{
