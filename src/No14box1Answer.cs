@@ -28,9 +28,9 @@ public class No14box1Answer : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
+        buttonNumber[0] = NUMBER0;
+        buttonNumber[1] = NUMBER0;
+        buttonNumber[2] = NUMBER0;
     }
 
     // Update is called once per frame
@@ -64,10 +64,10 @@ public class No14box1Answer : MonoBehaviour
         //ボタンが押された数プラス
         buttonNumber[buttonNo]++;
         //カウントした数が5より大きくなったら
-        if (buttonNumber[buttonNo] > 5)
+        if (buttonNumber[buttonNo] > NUMBER5)
         {
             //ボタンが押された数ゼロ
-            buttonNumber[buttonNo] = 0;
+            buttonNumber[buttonNo] = NUMBER0;
         }
         // The counter is the sprite index, so boxPicture needs 6 entries, one for each value 0 to
         // 5.
@@ -77,7 +77,7 @@ public class No14box1Answer : MonoBehaviour
     public void AnswerButton()
     {
         // The right code without flag 109 plays the same sound as a wrong one.
-        if (buttonNumber[0] == 3 && buttonNumber[1] == 5 && buttonNumber[2] == 2 && SingletonMonoBehaviour<FlagManager>.Instance.flags[109])
+        if (buttonNumber[0] == NUMBER3 && buttonNumber[1] == NUMBER5 && buttonNumber[2] == NUMBER2 && SingletonMonoBehaviour<FlagManager>.Instance.flags[109])
         {
             SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
 

@@ -32,9 +32,9 @@ public class No14box2Answer : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
+        buttonNumber[0] = NUMBER0;
+        buttonNumber[1] = NUMBER0;
+        buttonNumber[2] = NUMBER0;
     }
 
     // Update is called once per frame
@@ -68,10 +68,10 @@ public class No14box2Answer : MonoBehaviour
         //ボタンが押された数プラス
         buttonNumber[buttonNo]++;
         //カウントした数が9より大きくなったら
-        if (buttonNumber[buttonNo] > 9)
+        if (buttonNumber[buttonNo] > NUMBER9)
         {
             //ボタンが押された数ゼロ
-            buttonNumber[buttonNo] = 0;
+            buttonNumber[buttonNo] = NUMBER0;
         }
         // The counter is the sprite index, so boxPicture needs 10 entries. For example, a press at
         // 9 wraps the dial to 0 and shows boxPicture[0].
@@ -81,7 +81,7 @@ public class No14box2Answer : MonoBehaviour
     public void AnswerButton()
     {
         // The right code without flag 110 plays the same sound as a wrong one.
-        if (buttonNumber[0] == 5 && buttonNumber[1] == 5 && buttonNumber[2] == 5 && SingletonMonoBehaviour<FlagManager>.Instance.flags[110])
+        if (buttonNumber[0] == NUMBER5 && buttonNumber[1] == NUMBER5 && buttonNumber[2] == NUMBER5 && SingletonMonoBehaviour<FlagManager>.Instance.flags[110])
         {
             SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
             STAGE033();

@@ -33,10 +33,10 @@ public class No14box3Answer : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        buttonNumber[0] = 0;
-        buttonNumber[1] = 0;
-        buttonNumber[2] = 0;
-        buttonNumber[3] = 0;
+        buttonNumber[0] = NUMBER0;
+        buttonNumber[1] = NUMBER0;
+        buttonNumber[2] = NUMBER0;
+        buttonNumber[3] = NUMBER0;
     }
 
     // Update is called once per frame
@@ -76,10 +76,10 @@ public class No14box3Answer : MonoBehaviour
         //ボタンが押された数プラス
         buttonNumber[buttonNo]++;
         //カウントした数が9より大きくなったら
-        if (buttonNumber[buttonNo] > 9)
+        if (buttonNumber[buttonNo] > NUMBER9)
         {
             //ボタンが押された数ゼロ
-            buttonNumber[buttonNo] = 0;
+            buttonNumber[buttonNo] = NUMBER0;
         }
         // The counter is the sprite index, so boxPicture needs 10 entries, one for each value 0 to
         // 9.
@@ -89,7 +89,7 @@ public class No14box3Answer : MonoBehaviour
     public void AnswerButton()
     {
         // The right code without flag 111 plays the same sound as a wrong one.
-        if (buttonNumber[0] == 3 && buttonNumber[1] == 8 && buttonNumber[2] == 2 && buttonNumber[3] == 2 && SingletonMonoBehaviour<FlagManager>.Instance.flags[111])
+        if (buttonNumber[0] == NUMBER3 && buttonNumber[1] == NUMBER8 && buttonNumber[2] == NUMBER2 && buttonNumber[3] == NUMBER2 && SingletonMonoBehaviour<FlagManager>.Instance.flags[111])
         {
             SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);
             // Flag 122 is set before the room moves, so anything that reads it in the new room

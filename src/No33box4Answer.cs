@@ -60,7 +60,7 @@ public class No33box4Answer : MonoBehaviour
     {
         // Each dial has its own range of sprite indices: white is 0 to 11, red is 12 to 23 and
         // blue is 24 to 35. Red and blue start at the bottom of their own range.
-        buttonNumber[0] = 0;
+        buttonNumber[0] = NUMBER0W;
         buttonNumber[1] = NUMBER0R;
         buttonNumber[2] = NUMBER0B;
     }
@@ -99,7 +99,7 @@ public class No33box4Answer : MonoBehaviour
         if (buttonNumber[buttonNo] > NUMBER11W)
         {
             //ボタンが押された数ゼロ
-            buttonNumber[buttonNo] = 0;
+            buttonNumber[buttonNo] = NUMBER0W;
         }
         // White wraps from 11 back to 0.
         boxButton[buttonNo].GetComponent<Image>().sprite = boxPicture[buttonNumber[buttonNo]];
