@@ -35,7 +35,7 @@ public class AdmobHeader : MonoBehaviour {
         // バナー広告表示オブジェクトの生成
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         // バナー広告の読み込みを行う
-        AdRequest request = new AdRequest.Builder().Build();
+        request = new AdRequest.Builder().Build();
         // Loading starts here. Show and Hide act on this view whether or not the load has
         // finished.
         bannerView.LoadAd(request);
